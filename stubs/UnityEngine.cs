@@ -16,8 +16,10 @@ namespace UnityEngine {
 		public static void Step (float seconds) {
 			time += seconds;
 			foreach (GameObject go in objects.ToArray ()) {
-				for (int i = 0; i < go.scripts.Count && go.activeSelf && objects.Contains (go); i++) {
-					MonoBehaviour script = go.scripts [i];
+				foreach (MonoBehaviour script in go.scripts.ToArray ()) {
+					if (!go.activeSelf || !objects.Contains (go)) {
+						break;
+					}
 					if (!script.started) {
 						script.started = true;
 						Call (script, "Start");

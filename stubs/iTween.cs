@@ -35,5 +35,9 @@ public class iTween : MonoBehaviour {
 			t = t * t;
 		}
 		transform.position = new Vector3 (from.x + (to.x - from.x) * t, from.y + (to.y - from.y) * t, from.z + (to.z - from.z) * t);
+		// A finished tween leaves the object, so it no longer holds the position.
+		if (t >= 1f) {
+			gameObject.scripts.Remove (this);
+		}
 	}
 }
