@@ -117,31 +117,26 @@ public class StatsController: MonoBehaviour {
 		}
 		
 		if (PlayerPrefs.HasKey("Speed")) {
-			int s = PlayerPrefs.GetInt("Speed");
 			// Instance is set in Awake, which runs before Start calls Load.
-			Instance.setSpeed(s);
+			Instance.setSpeed(PlayerPrefs.GetInt("Speed"));
 		}
 		
 		if (PlayerPrefs.HasKey("Reload")) {
-			int w = PlayerPrefs.GetInt("Reload");
-			Instance.setWeapon(w);
+			Instance.setWeapon(PlayerPrefs.GetInt("Reload"));
 		}
 		
 		
 		
 		if (PlayerPrefs.HasKey("Damage")) {
-			int d = PlayerPrefs.GetInt("Damage");
-			Instance.setDamage(d);
+			Instance.setDamage(PlayerPrefs.GetInt("Damage"));
 		}
 		
 		if (PlayerPrefs.HasKey("Missile")) {
-			int u = PlayerPrefs.GetInt("Missile");
-			Instance.setMissile(u);		
+			Instance.setMissile(PlayerPrefs.GetInt("Missile"));
 		}
 		
 		if (PlayerPrefs.HasKey("Planet")) {
-			int p = PlayerPrefs.GetInt("Planet");
-			Instance.setPlanetUpgrade(p);		
+			Instance.setPlanetUpgrade(PlayerPrefs.GetInt("Planet"));
 		}				
 
 	}
